@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Restart5 : MonoBehaviour {
+
+public void Update () {
+
+		}
+
+    /// <summary>
+    /// Any collider entering, whatever its tag, reloads the level.
+    /// </summary>
+    public void OnTriggerEnter (Collider other) {
+       
+
+        Application.LoadLevel("Level5");
+
+                }
+            }
