@@ -35,6 +35,6 @@ public class menuLevel5 : MonoBehaviour {
 
 		// Drawn only after a button press sets the flag.
 		if (isLoading)
-			GUI.Label (new Rect (Screen.width/2 - 110, Screen.height/2 - 60, 400, 70), "", (GUIStyle)"mainMenuTitle");
+			GUI.Label (new Rect (Screen.width/2 - 110, Screen.height/2 - 60, 400, 70), "", "mainMenuTitle");
 		}
 }
