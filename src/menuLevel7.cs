@@ -16,12 +16,12 @@ public class menuLevel7 : MonoBehaviour {
 			Debug.Log ("StartMenuGUI : GUI Skin object missing!");
 		}
 		
-		GUIStyle ss = new GUIStyle();
-	    ss.normal.background = backdrop;
+		GUIStyle guiStyle = new GUIStyle();
+	    guiStyle.normal.background = backdrop;
 	    
 	    // Backdrop is twice the screen height wide, offset by three quarters of the spare width.
 	    // At 1920x1080 it is 2160 wide at x = -180, so the overflow is cropped.
-	    GUI.Label(new Rect(((Screen.width-(Screen.height*2))*0.75f),0,Screen.height*2,Screen.height), "", ss);
+	    GUI.Label(new Rect(((Screen.width-(Screen.height*2))*0.75f),0,Screen.height*2,Screen.height), "", guiStyle);
 
 		if (GUI.Button (new Rect (Screen.width/2 - 320, Screen.height - 78, 80, 40), "Menu")) {
 			isLoading = true;
